@@ -14,6 +14,7 @@ namespace MathTests
         [TestCase(0.0, 1.570796326794897, 15)]
         [TestCase(0.5, 1.854074677301372, 15)]
         [TestCase(0.9, 2.578092113348173, 15)]
+        [TestCase(1.0, double.PositiveInfinity, 15)]
         public void EllipticKExact(double n, double expected, int decimalPlaces)
         {
             AssertHelpers.AlmostEqualRelative(expected, SpecialFunctions.EllipticK(n), decimalPlaces);
@@ -26,6 +27,7 @@ namespace MathTests
         [TestCase(0.0, 1.570796326794897, 15)]
         [TestCase(0.5, 1.350643881047675, 15)]
         [TestCase(0.9, 1.104774732704073, 15)]
+        [TestCase(1.0, 1.0, 15)]
         public void EllipticEExact(double n, double expected, int decimalPlaces)
         {
             AssertHelpers.AlmostEqualRelative(expected, SpecialFunctions.EllipticE(n), decimalPlaces);

@@ -29,6 +29,7 @@ namespace MathTests
         [TestCase(0.0, -0.005, -0.0031830900199054657, 10)]
         [TestCase(0.0, -10.0, -0.11874368368746127, 9)]
         [TestCase(0.0, 10.0, 0.11874368368746127, 9)]
+        [TestCase(0.0, -50.0, 0.085337674826119, 10)]
         [TestCase(0.0, 100.0, -0.07087875168964734, 10)]
         public void StruveHExact(double n, double x, double expected, int decimalPlaces)
         {
