@@ -28,7 +28,8 @@ namespace Acoustics
         /// <summary>
         /// Returns K(m) and gives E(m) from the arithmetic-geometric mean of 1 and sqrt(1 - m):
         /// E = K (1 - sum of 2^(j-1) c_j^2), with c_0^2 = m. The loop stops at a relative gap of
-        /// 1e-15, since rounding may never close it; the last mean (a + b) / 2 is then exact to rounding.
+        /// 1e-15, since rounding may never close it; the last mean (a + b) / 2 is then exact to
+        /// rounding. At m = 1, b is 0 and the means would only halve, so that case returns first.
         /// </summary>
         static double Elliptic(double m, out double e)
         {
