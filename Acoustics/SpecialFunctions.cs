@@ -67,11 +67,6 @@ namespace Acoustics
                 return phase * StruveH(n, -x);
             }
 
-            if (x == 0)
-            {
-                return Complex.Zero;
-            }
-
             double half = x / 2, sum = 0;
             if (x < 19)
             {
