@@ -8,16 +8,16 @@ namespace MathTests
     public class EllipticTests
     {
         /// <summary>
-        /// The argument is passed to EllipticK as n; at zero the result equals pi/2, the limit
+        /// The argument is passed to EllipticK as m; at zero the result equals pi/2, the limit
         /// shared with EllipticE.
         /// </summary>
         [TestCase(0.0, 1.570796326794897, 15)]
         [TestCase(0.5, 1.854074677301372, 15)]
         [TestCase(0.9, 2.578092113348173, 15)]
         [TestCase(1.0, double.PositiveInfinity, 15)]
-        public void EllipticKExact(double n, double expected, int decimalPlaces)
+        public void EllipticKExact(double m, double expected, int decimalPlaces)
         {
-            AssertHelpers.AlmostEqualRelative(expected, SpecialFunctions.EllipticK(n), decimalPlaces);
+            AssertHelpers.AlmostEqualRelative(expected, SpecialFunctions.EllipticK(m), decimalPlaces);
         }
 
         /// <summary>
@@ -28,9 +28,9 @@ namespace MathTests
         [TestCase(0.5, 1.350643881047675, 15)]
         [TestCase(0.9, 1.104774732704073, 15)]
         [TestCase(1.0, 1.0, 15)]
-        public void EllipticEExact(double n, double expected, int decimalPlaces)
+        public void EllipticEExact(double m, double expected, int decimalPlaces)
         {
-            AssertHelpers.AlmostEqualRelative(expected, SpecialFunctions.EllipticE(n), decimalPlaces);
+            AssertHelpers.AlmostEqualRelative(expected, SpecialFunctions.EllipticE(m), decimalPlaces);
         }
     }
 }
